@@ -176,7 +176,7 @@ public class AnimalController : MonoBehaviour {
 			Mono2.gameObject.SetActive (false);
 			Gato2.gameObject.SetActive (false);
 
-			StartCoroutine (LionIdle ());
+			StartCoroutine ("LionIdle");
 
 			break;
 		
@@ -197,7 +197,7 @@ public class AnimalController : MonoBehaviour {
 			Mono2.gameObject.SetActive (false);
 			Gato2.gameObject.SetActive (false);
 
-			StartCoroutine (DogIdle ());
+			StartCoroutine ("DogIdle");
 
 			break;
 		
@@ -218,7 +218,7 @@ public class AnimalController : MonoBehaviour {
 			Mono2.gameObject.SetActive (false);
 			Gato2.gameObject.SetActive (false);
 
-			StartCoroutine (ConejoIdle ());
+			StartCoroutine ("ConejoIdle");
 
 			break;
 		
@@ -239,7 +239,7 @@ public class AnimalController : MonoBehaviour {
 			Mono2.gameObject.SetActive (false);
 			Gato2.gameObject.SetActive (false);
 
-			StartCoroutine (VacaIdle ());
+			StartCoroutine ("VacaIdle");
 
 			break;
 		
@@ -260,7 +260,7 @@ public class AnimalController : MonoBehaviour {
 			Mono2.gameObject.SetActive (true);
 			Gato2.gameObject.SetActive (false);
 
-			StartCoroutine (MonoIdle ());
+			StartCoroutine ("MonoIdle");
 
 			break;
 		
@@ -280,7 +280,7 @@ public class AnimalController : MonoBehaviour {
 			Vaca2.gameObject.SetActive (false);
 			Mono2.gameObject.SetActive (false);
 			Gato2.gameObject.SetActive (true);
-			StartCoroutine (GatoIdle ());
+			StartCoroutine ("GatoIdle");
 
 			break;
 		

@@ -53,7 +53,7 @@ public class AnimalGameManager : MonoBehaviour {
 	 void Awake () 
 	{
 	AGM = this;
-		ActiveAnimal = 0;
+		ActiveAnimal = 15;
 		PauseActive=0;
 		PauseContainer.gameObject.SetActive(false);	
 		// Button menu starts centred at the origin; the animal cases slide it to y=-12, out of

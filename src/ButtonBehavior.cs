@@ -204,12 +204,12 @@ public class ButtonBehavior : MonoBehaviour
 				}
 
 				if (name == "FlechaBack") {
-						// The back arrow raises currentValue and the next arrow lowers it.
-						SwipeControl.CV.currentValue = SwipeControl.CV.currentValue + 1;
+						// The back arrow lowers currentValue and the next arrow raises it.
+						SwipeControl.CV.currentValue = SwipeControl.CV.currentValue - 1;
 				}
 
 				if (name == "FlechaNext") {
-						SwipeControl.CV.currentValue = SwipeControl.CV.currentValue - 1;
+						SwipeControl.CV.currentValue = SwipeControl.CV.currentValue + 1;
 				}
 
 				if (name == "AlertaOffError") {
