@@ -68,7 +68,7 @@ namespace UnityEngine {
 		}
 
 		internal static string Cifra (float f) {
-			return Math.Round (f, 2).ToString ("0.##", CultureInfo.InvariantCulture);
+			return (Math.Round (f, 2) + 0).ToString ("0.##", CultureInfo.InvariantCulture);
 		}
 	}
 
