@@ -271,7 +271,6 @@ namespace UnityEngine {
 	public struct RaycastHit {
 		public Collider collider;
 		public float distance;
-		public Vector3 point;
 	}
 
 	/// <summary>
@@ -309,7 +308,7 @@ namespace UnityEngine {
 					sale = Math.Min (sale, Math.Max (t1, t2));
 				}
 				if (entra <= sale) {
-					golpes.Add (new RaycastHit { collider = c, distance = entra, point = ray.origin + ray.direction * entra });
+					golpes.Add (new RaycastHit { collider = c, distance = entra });
 				}
 			}
 			return golpes.ToArray ();

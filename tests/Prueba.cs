@@ -27,6 +27,9 @@ public abstract class Prueba : IDisposable {
 
 	public void Dispose () {
 		Console.SetOut (consola);
+		if (Directory.Exists (EngineHost.DataPath)) {
+			Directory.Delete (EngineHost.DataPath, true);
+		}
 	}
 
 	protected static void AlMenu () {
