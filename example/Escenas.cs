@@ -165,8 +165,9 @@ public static class Escenas {
 		// BtnCamara and PlanoGUIFoto are BtnVolverHome, -AudioController-, botoncamara and
 		// plano_foto; the menu's loader is not in this scene.
 		foreach (GameObject go in EngineHost.Objects) {
-			if (go.GetComponent<ButtonBehavior> () != null) {
-				Llenar (go.GetComponent<ButtonBehavior> (), "BtnMenu=BtnVolverHome BtnMusica=-AudioController- BtnCamara=botoncamara PlanoGUIFoto=plano_foto LoaderIn= MensjaeIN=");
+			ButtonBehavior boton = go.GetComponent<ButtonBehavior> ();
+			if (boton != null) {
+				Llenar (boton, "BtnMenu=BtnVolverHome BtnMusica=-AudioController- BtnCamara=botoncamara PlanoGUIFoto=plano_foto LoaderIn= MensjaeIN=");
 			}
 		}
 		// The balloons wait hidden: the art's animation events would start them.

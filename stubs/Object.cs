@@ -81,11 +81,7 @@ namespace UnityEngine {
 			foreach (GameObject g in arbol) {
 				bool estaba = antes.Contains (g);
 				if (estaba && !g.activeInHierarchy) {
-					foreach (Component c in g.components) {
-						if (c is MonoBehaviour) {
-							((MonoBehaviour)c).StopAllCoroutines ();
-						}
-					}
+					g.PararRutinas ();
 				} else if (!estaba && g.activeInHierarchy && !EngineHost.loading) {
 					EngineHost.Wake (g);
 				}
@@ -120,6 +116,14 @@ namespace UnityEngine {
 			components.Add (c);
 			if (!EngineHost.loading && activeInHierarchy) {
 				EngineHost.Wake (this);
+			}
+		}
+
+		void PararRutinas () {
+			foreach (Component c in components) {
+				if (c is MonoBehaviour) {
+					((MonoBehaviour)c).StopAllCoroutines ();
+				}
 			}
 		}
 
@@ -166,10 +170,8 @@ namespace UnityEngine {
 				g.destroyed = true;
 				foreach (Component c in g.components) {
 					c.destroyed = true;
-					if (c is MonoBehaviour) {
-						((MonoBehaviour)c).StopAllCoroutines ();
-					}
 				}
+				g.PararRutinas ();
 				EngineHost.objects.Remove (g);
 			}
 			transform.parent = null;
