@@ -56,8 +56,7 @@ public static class Programa {
 	}
 
 	/// <summary>
-	/// Presses at a screen point, moves to the other over five frames and lets go; one frame more
-	/// lets Mouse settle, so that a drag can follow at once.
+	/// Presses at a screen point, moves to the other over five frames and lets go.
 	/// </summary>
 	public static void Arrastrar (float x1, float y1, float x2, float y2) {
 		EngineHost.PointerDown (x1, y1);
@@ -67,7 +66,6 @@ public static class Programa {
 			EngineHost.Frame ();
 		}
 		EngineHost.PointerUp ();
-		EngineHost.Frame ();
 		EngineHost.Frame ();
 	}
 }

@@ -21,7 +21,7 @@ public class AnimalController : MonoBehaviour {
 
 	/// <summary>
 	/// The IdleRandom fields hold the last roll of both the idle loops (1 to 4) and the special
-	/// actions (4 to 7), since both write to them.
+	/// actions (5 to 7), since both write to them.
 	/// </summary>
 	public int LionIdleRandom;
 	public int DogIdleRandom;
@@ -355,8 +355,8 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator LionAnimations()
 	{
-		// Integer Random.Range excludes its upper bound, so this rolls 4, 5, 6 or 7.
-		LionIdleRandom = Random.Range (4, 8);
+		// Integer Random.Range excludes its upper bound, so this rolls 5, 6 or 7.
+		LionIdleRandom = Random.Range (5, 8);
 
 		switch (LionIdleRandom) 
 		{
@@ -414,7 +414,7 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator DogAnimations()
 	{
-		DogIdleRandom = Random.Range (4, 8);
+		DogIdleRandom = Random.Range (5, 8);
 		
 		switch (DogIdleRandom) 
 		{
@@ -466,7 +466,7 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator ConejoAnimations()
 	{
-		ConejoIdleRandom = Random.Range (4, 8);
+		ConejoIdleRandom = Random.Range (5, 8);
 		switch (ConejoIdleRandom) 
 		{
 
@@ -517,7 +517,7 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator VacaAnimations()
 	{
-		VacaIdleRandom = Random.Range (4, 8);
+		VacaIdleRandom = Random.Range (5, 8);
 		switch (VacaIdleRandom) 
 		{
 
@@ -574,7 +574,7 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator MonoAnimations()
 	{
-		MonoIdleRandom = Random.Range (4, 8);
+		MonoIdleRandom = Random.Range (5, 8);
 		switch (MonoIdleRandom) 
 		{
 
@@ -626,7 +626,7 @@ public class AnimalController : MonoBehaviour {
 	/// </summary>
 	IEnumerator GatoAnimations()
 	{
-		GatoIdleRandom = Random.Range (4, 8);
+		GatoIdleRandom = Random.Range (5, 8);
 		switch (GatoIdleRandom) 
 		{
 
@@ -747,11 +747,13 @@ public class AnimalController : MonoBehaviour {
     }
 
 	/// <summary>
-	/// Same looping idle as DogIdle. The lion has no props, since the butterfly is switched off by
-	/// its own action.
+	/// Same looping idle as DogIdle. It hides the butterfly, which a reselection can leave on by
+	/// stopping the lion's action before it switches it off.
 	/// </summary>
 	IEnumerator LionIdle()
 	{
+		Mariposa.gameObject.SetActive(false);
+		Mariposa2.gameObject.SetActive(false);
 		LionIdleRandom = Random.Range (1, 5);
 		switch (LionIdleRandom) 
 	    {

@@ -233,13 +233,14 @@ public class AnimalsSounds : MonoBehaviour {
 	/// </summary>
 	public void MyUpdateSound () {
 
+		StopCoroutine ("CambioTexura");
 		switch(SwipeControl.CV.currentValue){
 
 		case 14:
 
-			// Only cases 14 and 13 also change the footer, and with the opposite colour to
-			// MyUpdateFooter for the same value.
-			FooterCambia.renderer.material.mainTexture = FooterBlue;
+			// Only cases 14 and 13 also change the footer, with the colour MyUpdateFooter gives the
+			// same value.
+			FooterCambia.renderer.material.mainTexture = FooterPink;
 			audio.PlayOneShot(Vaca);
 			// Started by name, so renaming CambioTexura would stop the pictures lighting up
 			// without any compile error.
@@ -249,7 +250,7 @@ public class AnimalsSounds : MonoBehaviour {
 			break;
 		case 13:
 
-			FooterCambia.renderer.material.mainTexture = FooterPink;
+			FooterCambia.renderer.material.mainTexture = FooterBlue;
 			audio.PlayOneShot(Tigre);
 			StartCoroutine ("CambioTexura");
 			Debug.Log ("Sali");
@@ -362,9 +363,8 @@ public class AnimalsSounds : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Reads currentValue again when it starts, so it lights the animal shown at that moment. Runs
-	/// started by repeated clicks overlap, and each ends by resetting every picture, so the first
-	/// to finish turns off a newer highlight early.
+	/// Reads currentValue again when it starts, so it lights the animal shown at that moment. A
+	/// repeated click stops the older run first, so only the newest resets every picture.
 	/// </summary>
 	IEnumerator CambioTexura(){
 

@@ -293,6 +293,8 @@ public class ButtonBehavior : MonoBehaviour
 				
 				plano_foto.SetActive (true);
 		
+				// The previous photo's texture is not shown any more, so it is released.
+				Destroy (MySingleton.Instance.imagenCompartir);
 				MySingleton.Instance.imagenCompartir = texture;
 				MySingleton.Instance.imagenBytes = bytes;
 			

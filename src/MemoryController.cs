@@ -311,8 +311,8 @@ public class MemoryController : MonoBehaviour {
 		
 	}
 	private int obtenerFicha(){
-		// The int Random.Range excludes the upper bound, so ids run from 0 to 14.
-		int randomIndex = Random.Range(0, 15);
+		// The int Random.Range excludes the upper bound, so ids run from 0 to 15.
+		int randomIndex = Random.Range(0, 16);
 		return randomIndex;
 	}
 	

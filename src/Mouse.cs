@@ -19,7 +19,8 @@ public class SimpleTouch{
 }
 
 /// <summary>
-/// Pointer state machine polled once per frame: normal, startPress, press, endPress, normal.
+/// Pointer state machine polled once per frame: normal, startPress, press, endPress, normal, or
+/// startPress again when the button is down on the frame after endPress.
 /// startPress and endPress each last exactly one Update.
 /// </summary>
 public class Mouse{
@@ -84,11 +85,11 @@ public class Mouse{
 	}
 	
 	/// <summary>
-	/// Reads hits from the latest Update; hits is null until Update has run once with a main
-	/// camera.
+	/// Reads hits from the latest Update; until Update has run once with a main camera there are
+	/// none.
 	/// </summary>
 	public static bool hasCollided(Collider coll){
-		if(coll == null) return false;
+		if(coll == null || instance.hits == null) return false;
 		
 		foreach(RaycastHit h in instance.hits){
 			if(h.collider == coll){
@@ -144,7 +145,7 @@ public class Mouse{
     	
     	if( Input.GetMouseButton(0) ){
     		frames ++;
-    		if(mouseState == States.normal){
+    		if(mouseState == States.normal || mouseState == States.endPress){
     			beganPos = Input.mousePosition;
     			// currentPos equals beganPos here, so deltaPos is zero on the first pressed frame.
     			currentPos = beganPos;

@@ -30,10 +30,13 @@ namespace UnityEngine {
 			t.gameObject.keep = true;
 		}
 
+		/// <summary>
+		/// A texture holds no native memory here, so destroying one, or null, does nothing.
+		/// </summary>
 		public static void Destroy (Object obj) {
 			if (obj is GameObject) {
 				((GameObject)obj).Destroy ();
-			} else {
+			} else if (obj is Component) {
 				Component c = (Component)obj;
 				c.destroyed = true;
 				c.gameObject.components.Remove (c);

@@ -22,17 +22,12 @@ public class AnimalesTests : Prueba {
 	}
 
 	/// <summary>
-	/// Taps the animal until one of its actions plays: AnimalController also rolls a 4, which
-	/// plays none.
+	/// Taps the animal, which must play one of its actions at once.
 	/// </summary>
 	static string Actuar (string animal, string[] acciones) {
-		for (int i = 0; i < 20; i++) {
-			Tocar ("BtnAnimationPlay");
-			if (acciones.Contains (Clip (animal))) {
-				return Clip (animal);
-			}
-		}
-		return null;
+		Tocar ("BtnAnimationPlay");
+		Assert.Contains (Clip (animal), acciones);
+		return Clip (animal);
 	}
 
 	[Fact]

@@ -22,7 +22,6 @@ public class MemoriaTests : Prueba {
 		var caras = Cartas ().GroupBy (c => Textura (c)).ToArray ();
 		Assert.Equal (6, caras.Length);
 		Assert.All (caras, g => Assert.Equal (2, g.Count ()));
-		Assert.DoesNotContain (caras, g => g.Key == "Caballo");
 		EngineHost.Wait (0.7f);
 		Assert.NotEqual (Abajo, Rot ("FichaMemory1"));
 		Assert.Equal (Abajo, Rot ("FichaMemory12"));

@@ -74,9 +74,12 @@ public class SonidosTests : Prueba {
 		Assert.Equal ("(-21.43, 0, 0)", Pos ("GElefante"));
 		Assert.True (O ("FlechaBack").activeSelf);
 		Assert.True (O ("FlechaNext").activeSelf);
+		// A drag that starts on the frame right after the last one let go.
+		Programa.Arrastrar (600, 640, 240, 640);
 		Siguiente ();
-		Assert.Equal (2, Actual);
+		Assert.Equal (3, Actual);
 		Assert.Equal ("FooterPink", Textura ("FooterSwipe"));
+		Programa.Arrastrar (240, 640, 600, 640);
 		Programa.Arrastrar (240, 640, 600, 640);
 		EngineHost.Wait (2);
 		Assert.Equal (1, Actual);
