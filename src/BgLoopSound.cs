@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 
 /// <summary>
 /// Background music player kept across scene loads and reached through the static LOS.

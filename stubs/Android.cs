@@ -34,12 +34,3 @@ namespace UnityEngine {
 		}
 	}
 }
-
-namespace UnityEngine.SocialPlatforms {
-
-	/// <summary>
-	/// Only here so that the namespace exists: BgLoopSound names it and uses nothing in it.
-	/// </summary>
-	public interface ISocialPlatform {
-	}
-}
