@@ -187,7 +187,6 @@ public class MemoryController : MonoBehaviour {
 		//instancias
 		MySingleton.Instance.cartasReveladas = 0;
 		MySingleton.Instance.estado = 0;
-		MySingleton.Instance.cartasReveladas = 0;
 		MySingleton.Instance.carta1 = null;
 		// The reveal counter, state and both selected cards are cleared so a reloaded scene starts
 		// a fresh turn.
@@ -312,15 +311,13 @@ public class MemoryController : MonoBehaviour {
 	}
 	private int obtenerFicha(){
 		// The int Random.Range excludes the upper bound, so ids run from 0 to 15.
-		int randomIndex = Random.Range(0, 16);
-		return randomIndex;
+		return Random.Range(0, 16);
 	}
 	
 	private Carta obtenerCarta() {
 					// Only the first six cards are candidates, which are the originals of the
 					// pairs.
-					int randomIndex = Random.Range (0, 6);
-					return MySingleton.Instance.fichas [randomIndex];
+					return MySingleton.Instance.fichas [Random.Range (0, 6)];
 		}
 	public void StartCorrutinaReload(){
 		}
