@@ -130,7 +130,7 @@ public class SwipeControl : MonoBehaviour {
 		
 		if(Mouse.State!=Mouse.States.normal){
 			// Y is flipped so the origin is top-left. With an identity matrix, tPos equals pos.
-			pos = new Vector3(Input.mousePosition[0], Screen.height-Input.mousePosition[1], 0);
+			pos = new Vector3(Input.mousePosition.x, Screen.height-Input.mousePosition.y, 0);
 			tPos = matrix.inverse.MultiplyPoint3x4(pos);
 			
 			// A drag counts only if the press began on mouseColl. Later frames continue even off
